@@ -580,6 +580,7 @@ namespace WgnConv_Config
         private void DisconnectFromDevice()
         {
             serialPort.Close();
+            WgnConverter.ConfigurationUpdateEvent -= OnEEPROMRead;
             button_Connect.Text = "Connect";
             tabPage_Configuration.Enabled = false;
             tabPage_EEPROM.Enabled = false;
