@@ -22,7 +22,7 @@ namespace WgnConv_Config
 
 		WiegandConverter WgnConverter = new WiegandConverter();
 
-        private FTDI myFtdiDevice;
+        private FTDI myFtdiDevice = new FTDI();
 
 		private SerialPort serialPort;
 
@@ -192,6 +192,7 @@ namespace WgnConv_Config
 		{
 			InitializeComponent();
 			CreagteTreeView();
+			USB_DeviceUpdate_timer.Tick += new EventHandler(USB_DeviceUpdate_EventHandler);
 		}
 
 
@@ -459,6 +460,7 @@ namespace WgnConv_Config
 		private void MainForm_Load(object sender, System.EventArgs e)
         {
             comboBox_DeviceModel.SelectedIndex = 0;
+            RegisterHidNotification();
 		}
 
 		private void MainForm_Shown(object sender, System.EventArgs e)
@@ -468,6 +470,7 @@ namespace WgnConv_Config
             // Configuration and EEPROM tabs stay disabled until a device read fills them.
             tabPage_Configuration.Enabled = false;
             tabPage_EEPROM.Enabled = false;
+            USB_DeviceUpdate_timer.Start();
         }
 
 		#endregion
