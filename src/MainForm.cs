@@ -1839,7 +1839,7 @@ namespace WgnConv_Config
             this.numericUpDown_Tw.ValueChanged += new System.EventHandler(this.WiegandTimeoutChanged);
 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(420, 52);
+            this.label8.Location = new System.Drawing.Point(420, 82);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(79, 15);
             this.label8.TabIndex = 17;
@@ -1891,7 +1891,7 @@ namespace WgnConv_Config
             this.numericUpDown_Tp.ValueChanged += new System.EventHandler(this.WiegandPulseWidthChanged);
 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(411, 82);
+            this.label4.Location = new System.Drawing.Point(411, 52);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(88, 15);
             this.label4.TabIndex = 11;
