@@ -159,6 +159,11 @@ namespace WgnConv_Config
             }
         }
 
+        private bool AnswerPending
+        {
+            get { return (Read_State == ReadEEPROM_State.READING) || (Read_State == ReadEEPROM_State.WRITING); }
+        }
+
         private void SendRequest(ReadEEPROM_State state, byte[] request)
         {
             lock (rx_lock)
@@ -183,7 +188,7 @@ namespace WgnConv_Config
                 int waiting = port.BytesToRead;
                 int expected = (Read_State == ReadEEPROM_State.READING) ? EEPROM_SIZE + 1 : 1;
 
-                if ((Read_State != ReadEEPROM_State.READING) && (Read_State != ReadEEPROM_State.WRITING))
+                if (!AnswerPending)
                 {
                     // Nothing was asked for, so the bytes are dropped.
                     port.Read(new byte[waiting], 0, waiting);
@@ -230,8 +235,7 @@ namespace WgnConv_Config
         {
             lock (rx_lock)
             {
-                if (((Read_State != ReadEEPROM_State.READING) && (Read_State != ReadEEPROM_State.WRITING)) ||
-                    (Environment.TickCount - answer_start < ANSWER_TIMEOUT_MS))
+                if (!AnswerPending || (Environment.TickCount - answer_start < ANSWER_TIMEOUT_MS))
                     return;
 
                 SetError(ERROR_CODES.NO_ANSWER, String.Format(
