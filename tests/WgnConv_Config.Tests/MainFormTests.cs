@@ -108,6 +108,15 @@ namespace WgnConv_Config.Tests
             Assert.IsTrue(Support.WaitFor(() => ConfigurationTab.Enabled, 5000), "no read from the converter");
         }
 
+        /// <summary>
+        /// As a person would before using its controls: they act only while the tab shows.
+        /// </summary>
+        private void ShowConfigurationTab()
+        {
+            Get<TabControl>("tabControl1").SelectedTab = ConfigurationTab;
+            Application.DoEvents();
+        }
+
         private void Click(string handler)
         {
             Support.Call(form, handler, null, EventArgs.Empty);
@@ -263,8 +272,7 @@ namespace WgnConv_Config.Tests
         public void EditingAFormatUpdatesTheTreeAndTheDiagram()
         {
             ConnectToDevice();
-            Get<TabControl>("tabControl1").SelectedTab = ConfigurationTab;
-            Application.DoEvents();
+            ShowConfigurationTab();
             Tree.SelectedNode = Tree.Nodes[1];
 
             Get<NumericUpDown>("numericUpDown_NBits").Value = 8;
@@ -284,8 +292,7 @@ namespace WgnConv_Config.Tests
         public void TimingsAndModesReachTheConverter()
         {
             ConnectToDevice();
-            Get<TabControl>("tabControl1").SelectedTab = ConfigurationTab;
-            Application.DoEvents();
+            ShowConfigurationTab();
 
             Get<RadioButton>("radioButton_Input").PerformClick();
             Get<NumericUpDown>("numericUpDown_Tp").Value = 120;
@@ -359,8 +366,7 @@ namespace WgnConv_Config.Tests
         public void DownloadWritesTheConverterAndANewConnectReadsItBack()
         {
             ConnectToDevice();
-            Get<TabControl>("tabControl1").SelectedTab = ConfigurationTab;
-            Application.DoEvents();
+            ShowConfigurationTab();
             Get<RadioButton>("radioButton_Output").PerformClick();
             Get<NumericUpDown>("numericUpDown_NBits").Value = 30;
 
