@@ -726,7 +726,8 @@ namespace WgnConv_Config
 
 
             // Header and table are cleared and rebuilt on every read, so old labels and styles do
-            // not pile up.
+            // not pile up. Clear only removes the labels, so they are disposed first.
+            for (int i = header.Controls.Count - 1; i >= 0; --i) header.Controls[i].Dispose();
             header.Controls.Clear();
             header.ColumnStyles.Clear();
             header.RowStyles.Clear();
@@ -757,6 +758,7 @@ namespace WgnConv_Config
             
 
             // Create new table layout controls
+            for (int i = tableLogs.Controls.Count - 1; i >= 0; --i) tableLogs.Controls[i].Dispose();
             tableLogs.Controls.Clear();
             tableLogs.ColumnStyles.Clear();
             tableLogs.RowStyles.Clear();
@@ -831,10 +833,15 @@ namespace WgnConv_Config
         protected void OnEEPROMRead(Object sender, EventArgs e)
         {
             // On a failed read the port is closed before the message box is shown, which returns
-            // the UI to the disconnected state.
+            // the UI to the disconnected state. Both happen on the UI thread, after the receiving
+            // thread has returned.
             if (WgnConverter.GetLastError().IsError(ERROR_CODES.NONE))
             {
                 ThreadSafe_UpdateConfigControls(WgnConverter);
+            }
+            else if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(OnEEPROMRead), new object[] { sender, e });
             }
             else // An error ocurred
             {

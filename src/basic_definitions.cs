@@ -292,15 +292,15 @@ namespace WgnConv_Config
                 if (child == null) return false;
                 // Calling through the array element updates the stored struct. A local copy of
                 // Field[i] would discard the change.
-                Field[i].FromXML(child);
+                if (!Field[i].FromXML(child)) return false;
             }
 
-            child = node.SelectSingleNode("ParityEven");
+            child = GetConfigField(node, "ParityEven");
             if (child == null) return false;
-            PEven.FromXML(child);
+            if (!PEven.FromXML(child)) return false;
             child = GetConfigField(node, "ParityOdd");
             if (child == null) return false;
-            POdd.FromXML(child);
+            if (!POdd.FromXML(child)) return false;
 
             child = GetConfigField(node, "PrefixChar");
             if (child == null) return false;

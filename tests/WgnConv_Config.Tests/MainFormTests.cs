@@ -44,6 +44,8 @@ namespace WgnConv_Config.Tests
         [SetUp]
         public void ShowForm()
         {
+            // As .NET does under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             File.WriteAllBytes(image, factory);
             Environment.SetEnvironmentVariable("W2USB_DEVICES", "FT1234AB,FT5678CD");
             answerer = new ModalAnswerer();

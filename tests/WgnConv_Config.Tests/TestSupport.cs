@@ -70,12 +70,14 @@ namespace WgnConv_Config.Tests
         {
             foreach (Form form in new ArrayList(Application.OpenForms))
             {
-                if ((form.GetType().Name == "MessageBoxForm") && !closed.Contains(form))
+                if ((form.GetType().Name == "MessageBoxForm") && form.Visible && !closed.Contains(form))
                 {
                     closed.Add(form);
                     lock (Messages)
                         Messages.Add(Support.Get<string>(form, "msgbox_text"));
-                    form.BeginInvoke(new MethodInvoker(form.Close));
+                    // Unlike Close, an answer given to a box under another one still ends it
+                    // once the upper one is gone.
+                    form.DialogResult = DialogResult.OK;
                 }
                 else if (form.GetType().Name == "DialogForm" && form.Visible)
                 {
