@@ -186,12 +186,12 @@ namespace WgnConv_Config
 
         private System.ComponentModel.IContainer components = null;
 
-        #region COnstructor and private functions
+        #region Constructor and private functions
 
 		public MainForm()
 		{
 			InitializeComponent();
-			CreagteTreeView();
+			CreateTreeView();
 			USB_DeviceUpdate_timer.Tick += new EventHandler(USB_DeviceUpdate_EventHandler);
 		}
 
@@ -494,7 +494,7 @@ namespace WgnConv_Config
         /// fields, 4 is even parity, 5 is odd parity, and 6 to 8 are prefix, suffix and output
         /// format. UpdateWiegandFormatsTreeView indexes nodes by these positions.
         /// </summary>
-        private void CreagteTreeView()
+        private void CreateTreeView()
         {
             treeView_WgndFrmts.BeginUpdate();
             treeView_WgndFrmts.Nodes.Clear();
@@ -956,7 +956,7 @@ namespace WgnConv_Config
 					writer.WriteElementString("PulseWidth", WgnConverter.GetRAWWiegandPulseWidth());
 					writer.WriteElementString("BitPeriod", WgnConverter.GetRAWWiegandBitPeriod());
 					writer.WriteElementString("Timeout",WgnConverter.GetRAWWiegandTimeout());
-					writer.WriteElementString("OutputFormat",WgnConverter.GetRAMWiegandOutputFormat());
+					writer.WriteElementString("OutputFormat",WgnConverter.GetRAWWiegandOutputFormat());
 
 					writer.WriteStartElement("WiegandFormats");
 

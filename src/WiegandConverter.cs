@@ -112,7 +112,7 @@ namespace WgnConv_Config
         public WiegandConverter()
         {
             for (int i = 0; i < NUM_FORMATS; i++)
-                wgn_formats[i].SetNumFileds(3);
+                wgn_formats[i].SetNumFields(3);
         }
 
         #region Serial line
@@ -434,7 +434,7 @@ namespace WgnConv_Config
             return (GenOutputFormat)output_format;
         }
 
-        public string GetRAMWiegandOutputFormat()
+        public string GetRAWWiegandOutputFormat()
         {
             return output_format.ToString();
         }

@@ -113,7 +113,7 @@ namespace WgnConv_Config
         /// </summary>
         public OutputFormat(byte bdata)
         {
-            int sfx, pfx, lzs, f3, f2, f1;
+            int sfx, pfx, par, f3, f2, f1;
 
             // Zero-fills every field first, so the struct is fully assigned even though the switch
             // sets Output only through its cases.
@@ -128,14 +128,14 @@ namespace WgnConv_Config
                 case 2: Output = OutputShow.LEADING_ZEROS2; break;
                 case 3: Output = OutputShow.LEADING_ZEROS3; break;
             }
-            lzs = (bdata & 0x08) >> 3;
+            par = (bdata & 0x08) >> 3;
             f3 = (bdata & 0x04) >> 2;
             f2 = (bdata & 0x02) >> 1;
             f1 = bdata & 0x01;
 
             Suffix_show = (sfx == 1);
             Prefix_show = (pfx == 1);
-            Parities_show = (lzs == 1);
+            Parities_show = (par == 1);
             Field3_show = (f3 == 1);
             Field2_show = (f2 == 1);
             Field1_show = (f1 == 1);
@@ -425,7 +425,7 @@ namespace WgnConv_Config
         /// This always allocates three fields. Call it before FromXML, ToXML, ToString or
         /// UpdateFields, which all index Field.
         /// </summary>
-        public void SetNumFileds(int num_field)
+        public void SetNumFields(int num_field)
         {
             Field = new CodeField[3];
         }

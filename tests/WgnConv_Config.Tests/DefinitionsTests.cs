@@ -13,7 +13,7 @@ namespace WgnConv_Config.Tests
         private static WiegandFormat Format26()
         {
             WiegandFormat format = new WiegandFormat();
-            format.SetNumFileds(3);
+            format.SetNumFields(3);
             format.UpdateFields(Record26, 0);
             return format;
         }
