@@ -1022,11 +1022,11 @@ namespace WgnConv_Config
         {
 
             // The check compares against the item text, so renaming "ASCII Hex" in the designer
-            // changes which code is sent. ASCII Hex sends 2 and anything else sends 1.
+            // changes which code is sent.
             if (Object.Equals(comboBox_OutputFormat.SelectedItem, "ASCII Hex"))
-				WgnConverter.SetWiegandOutputFormat(2);
+				WgnConverter.SetWiegandOutputFormat(GenOutputFormat.OF_ASCII);
 			else
-				WgnConverter.SetWiegandOutputFormat(1);
+				WgnConverter.SetWiegandOutputFormat(GenOutputFormat.OF_BINARY);
         }
 
         private void UpdateControlsRelatedwithTreeView()
@@ -1070,7 +1070,7 @@ namespace WgnConv_Config
             checkBox_ParitiesShow.Checked = WgndFrmt.Output_Frmt.Parities_show;
 
             // Update the Bin/ASCII Hex
-            if (WgndFrmt.Output_Frmt.Output != 0) checkBox_LeadingZeros.Checked = true;
+            if (WgndFrmt.Output_Frmt.Output != OutputShow.NO_LEADING_ZEROS) checkBox_LeadingZeros.Checked = true;
             else checkBox_LeadingZeros.Checked = false;
 
             textBox_WgndFrmtString.Text = WgndFrmt.ToString();
@@ -1339,17 +1339,16 @@ namespace WgnConv_Config
 
         /// <summary>
         /// This handler is wired to Click on all three buttons. Auto is the fallback when neither
-        /// Input nor Output is checked. The values 15, 240 and 165 are passed to the converter as
-        /// they stand.
+        /// Input nor Output is checked.
         /// </summary>
         private void radioButton_WorkingMode_CheckedChanged(object sender, EventArgs e)
         {
             if (radioButton_Input.Checked)
-                WgnConverter.SetWorkingMode(15);
+                WgnConverter.SetWorkingMode(WorkingMode.INPUT);
             else if (radioButton_Output.Checked)
-                WgnConverter.SetWorkingMode(240);
+                WgnConverter.SetWorkingMode(WorkingMode.OUTPUT);
             else
-                WgnConverter.SetWorkingMode(165);
+                WgnConverter.SetWorkingMode(WorkingMode.AUTO);
         }
 
         private void WiegandPulseWidthChanged(object sender, EventArgs e)

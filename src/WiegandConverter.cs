@@ -379,9 +379,9 @@ namespace WgnConv_Config
             return working_mode;
         }
 
-        public void SetWorkingMode(int mode)
+        public void SetWorkingMode(WorkingMode mode)
         {
-            working_mode = (WorkingMode)mode;
+            working_mode = mode;
         }
 
         public double GetWiegandPulseWidth()
@@ -439,7 +439,7 @@ namespace WgnConv_Config
             return output_format.ToString();
         }
 
-        public void SetWiegandOutputFormat(int format)
+        public void SetWiegandOutputFormat(GenOutputFormat format)
         {
             output_format = (byte)format;
         }

@@ -80,10 +80,10 @@ namespace WgnConv_Config.Tests
                 converter.AssignSerialPort(ref port);
                 Assert.IsTrue(Support.WaitFor(() => updates == 1, 5000));
 
-                converter.SetWorkingMode((int)WorkingMode.INPUT);
+                converter.SetWorkingMode(WorkingMode.INPUT);
                 converter.SetWiegandPulseWidth(60);
                 converter.SetWiegandTimeout(17700);
-                converter.SetWiegandOutputFormat(2);
+                converter.SetWiegandOutputFormat(GenOutputFormat.OF_ASCII);
                 converter.SetWiegandFormatNBits(1, 34);
                 converter.SetWiegandFormatFieldStartBit(1, 1, 2);
                 converter.SetWiegandFormatParityStartBit(1, 0, 1);
