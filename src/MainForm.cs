@@ -424,7 +424,7 @@ namespace WgnConv_Config
 			{
 				for (uint i = 0; i < DevicesCount; i++)
 				{
-					comboBox_DevicesList.Items.Add(ftdiDeviceList[i].SerialNumber.ToString());
+					comboBox_DevicesList.Items.Add(ftdiDeviceList[i].SerialNumber);
 				}
                 EnableUSBDeviceList();
 			}
@@ -647,7 +647,7 @@ namespace WgnConv_Config
             if (tabControl1.InvokeRequired)
             {
                 ThreadSafe_UpdateConfigControlsDelegate d = new ThreadSafe_UpdateConfigControlsDelegate(ThreadSafe_UpdateConfigControls);
-                this.Invoke(d, new object[] { (WgnConv) });
+                this.Invoke(d, new object[] { WgnConv });
             }
             else
             {          
@@ -661,8 +661,7 @@ namespace WgnConv_Config
                 textBox_EEPROMdata.Text = WgnConv.GetEEPROMData(0); 
 
                 // Update the working mode check box's                
-                 WorkingMode wgnWorkingMode = new WorkingMode(); 
-                 wgnWorkingMode = WgnConv.GetWorkingMode();
+                 WorkingMode wgnWorkingMode = WgnConv.GetWorkingMode();
                  UpdateWorkingModeRadioButtons(wgnWorkingMode);
 
                  
@@ -716,10 +715,7 @@ namespace WgnConv_Config
         private void UpdateWiegandTableLogs(WiegandConverter wgnConv)
         {
             // Logs are indexed [column, row]: 3 columns (address, error, description) by 128 rows.
-            String[,] WiegandLogs = new String[128, 3];
-
-            // Get the logs from the converter
-            WiegandLogs = wgnConv.GetLogs();
+            String[,] WiegandLogs = wgnConv.GetLogs();
 
             int col = 3;
             int row = 128;
@@ -806,7 +802,7 @@ namespace WgnConv_Config
                 radioButton_Output.InvokeRequired)
             {
                 UpdateWorkingModeRadioButtonsDelegate d = new UpdateWorkingModeRadioButtonsDelegate(UpdateWorkingModeRadioButtons);
-			    this.Invoke(d, new object[] {(newWM) });
+			    this.Invoke(d, new object[] { newWM });
             }else
             {
                 // All three buttons are cleared first. A mode outside AUTO, INPUT and OUTPUT then
@@ -1238,7 +1234,7 @@ namespace WgnConv_Config
             {
                 WiegandFormat WgndFrmt = WgnConverter.GetWiegandFormat(WgnFrmtSelectedItem);
                 UpdateWiegandFormatsTreeView(WgnConverter);
-                textBox_WgndFrmtString.Text = WgndFrmt.ToString(); ;
+                textBox_WgndFrmtString.Text = WgndFrmt.ToString();
             }
         }
 
@@ -1251,7 +1247,7 @@ namespace WgnConv_Config
             {
                 WiegandFormat WgndFrmt = WgnConverter.GetWiegandFormat(WgnFrmtSelectedItem);
                 UpdateWiegandFormatsTreeView(WgnConverter);
-                textBox_WgndFrmtString.Text = WgndFrmt.ToString(); ;
+                textBox_WgndFrmtString.Text = WgndFrmt.ToString();
             }
         }
 
@@ -1264,7 +1260,7 @@ namespace WgnConv_Config
             {
                 WiegandFormat WgndFrmt = WgnConverter.GetWiegandFormat(WgnFrmtSelectedItem);
                 UpdateWiegandFormatsTreeView(WgnConverter);
-                textBox_WgndFrmtString.Text = WgndFrmt.ToString(); ;
+                textBox_WgndFrmtString.Text = WgndFrmt.ToString();
             }
         }
 
@@ -1277,7 +1273,7 @@ namespace WgnConv_Config
             {
                 WiegandFormat WgndFrmt = WgnConverter.GetWiegandFormat(WgnFrmtSelectedItem);
                 UpdateWiegandFormatsTreeView(WgnConverter);
-                textBox_WgndFrmtString.Text = WgndFrmt.ToString(); ;
+                textBox_WgndFrmtString.Text = WgndFrmt.ToString();
             }
         }
 
@@ -1287,14 +1283,14 @@ namespace WgnConv_Config
             CheckBox chkBox = (CheckBox)sender;
             OutputShow ot;
 
-            if (chkBox.Checked == true) ot = OutputShow.LEADING_ZEROS;
+            if (chkBox.Checked) ot = OutputShow.LEADING_ZEROS;
             else ot = OutputShow.NO_LEADING_ZEROS;
 
             if (WgnConverter.SetLeadingZeros(WgnFrmtSelectedItem, ot))
             {
                 WiegandFormat WgndFrmt = WgnConverter.GetWiegandFormat(WgnFrmtSelectedItem);
                 UpdateWiegandFormatsTreeView(WgnConverter);
-                textBox_WgndFrmtString.Text = WgndFrmt.ToString(); ;
+                textBox_WgndFrmtString.Text = WgndFrmt.ToString();
             }
         }
 
@@ -1303,7 +1299,7 @@ namespace WgnConv_Config
         {
 
             MaskedTextBox mTextBox = (MaskedTextBox)sender;
-            string tmpString = mTextBox.Text.ToString();
+            string tmpString = mTextBox.Text;
 
             // An empty masked box is replaced by a space, so indexing [0] cannot throw. The byte
             // cast keeps the low 8 bits, and the mask allows ASCII only.
@@ -1322,7 +1318,7 @@ namespace WgnConv_Config
         {
 
             MaskedTextBox mTextBox = (MaskedTextBox)sender;
-            string tmpString = mTextBox.Text.ToString();
+            string tmpString = mTextBox.Text;
 
             if (String.IsNullOrEmpty(tmpString))
                 tmpString = " ";

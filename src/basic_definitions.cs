@@ -180,8 +180,7 @@ namespace WgnConv_Config
 
         public static explicit operator OutputFormat(byte bdata)
         {
-            OutputFormat format = new OutputFormat(bdata);
-            return format;
+            return new OutputFormat(bdata);
         }
 
         /// <summary>
